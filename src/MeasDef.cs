@@ -138,7 +138,7 @@ namespace Logger
             // Both times start at the moment of construction, so stopTime minus startTime is zero
             // until the run updates them.
             startTime = System.DateTime.Now.TimeOfDay;
-            stopTime = System.DateTime.Now.TimeOfDay;
+            stopTime = startTime;
         }
     }
 }
